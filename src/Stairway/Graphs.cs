@@ -319,12 +319,12 @@ namespace Stairway {
             // and x = 19 is 3150 Hz, the limits of the range calcW rates. The ±10000 y ends let
             // the line span any zoom, and clipping keeps it inside the chart.
             LineObj helpline1 = new LineObj(Color.Black, 4,-10000, 4, 10000);
-            helpline1.Style = DashStyle.Dash;
+            helpline1.Line.Style = DashStyle.Dash;
             myPane.GraphObjList.Add(helpline1);
             helpline1.IsVisible = true;
             helpline1.IsClippedToChartRect = true;
             LineObj helpline2 = new LineObj(Color.Black, 19,-10000, 19, 10000);
-            helpline2.Style = DashStyle.Dash;
+            helpline2.Line.Style = DashStyle.Dash;
             myPane.GraphObjList.Add(helpline2);
             helpline2.IsVisible = true;
             helpline2.IsClippedToChartRect = true;
@@ -1025,7 +1025,7 @@ namespace Stairway {
                 text.IsClippedToChartRect = true;
 
                 arrow = new ArrowObj((float)fc1, (float) y - 5, (float) fc1, (float) y);
-                arrow.Color = Color.Red;
+                arrow.Line.Color = Color.Red;
                 arrow.Location.CoordinateFrame = CoordType.AxisXYScale;
 
                 myPane.GraphObjList.Add(arrow);
@@ -1057,7 +1057,7 @@ namespace Stairway {
                 text2.IsClippedToChartRect = true;
 
                 arrow2 = new ArrowObj((float)fc2, (float)y - 5, (float)fc2, (float)y);
-                arrow2.Color = Color.Red;
+                arrow2.Line.Color = Color.Red;
                 arrow2.Location.CoordinateFrame = CoordType.AxisXYScale;
 
                 myPane.GraphObjList.Add(arrow2);

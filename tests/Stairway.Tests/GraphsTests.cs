@@ -1,0 +1,68 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Stairway;
+using Xunit;
+using ZedGraph;
+
+namespace Stairway.Tests
+{
+    public class GraphsTests
+    {
+        static readonly string Example = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "example.txt");
+
+        static Graphs Open(string path)
+        {
+            Graphs g = Program.ReadGraphs(path);
+            g.Show();
+            return g;
+        }
+
+        static GraphPane Pane(Graphs g)
+        {
+            return ((ZedGraphControl)g.Controls["zedGraphControl1"]).GraphPane;
+        }
+
+        static string Text(Graphs g, string name)
+        {
+            return g.Controls[name].Text;
+        }
+
+        static void Check(Graphs g, string name, bool on)
+        {
+            ((CheckBox)g.Controls[name]).Checked = on;
+        }
+
+        [Fact]
+        public void ChartOpensWithExampleCurvesAndLabels()
+        {
+            Graphs g = Open(Example);
+            GraphPane pane = Pane(g);
+            Assert.Equal("Traffic vs Facade spectrum ", pane.Title.Text);
+            Assert.Equal(38.2 + 6, pane.CurveList["Traffic"].Points[0].Y, 6);
+            double a = 24 * Math.Log(10) / 343 * 50 / 0.9;
+            Assert.Equal(21.4 + 10 * Math.Log10(10 / a) - 3, pane.CurveList["Appartent sound reduction"].Points[0].Y, 6);
+            Assert.Equal("Traffic level at facade (+6 dB): 73.5 dB(A)", Text(g, "labelTrafficLevel"));
+            Assert.Equal("Number of Traffic measurments: 5", Text(g, "labelNumTr"));
+            Assert.Equal("Number of Facade measurments: 3", Text(g, "labelNumFa"));
+            Assert.Equal(new double[] { 4, 19 }, pane.GraphObjList.OfType<LineObj>().Select(l => l.Location.X).ToArray());
+            Assert.Equal("5000", pane.XAxis.Scale.TextLabels[20]);
+            g.Close();
+        }
+
+        [Fact]
+        public void GoShowsFacadeInsulationInWall()
+        {
+            Graphs g = Open(Example);
+            Check(g, "checkBoxInsulDef", true);
+            ((Button)g.Controls["button3"]).PerformClick();
+            Wall wall = Application.OpenForms.OfType<Wall>().Single();
+            ListBox list = (ListBox)wall.Controls["listBoxInsulation"];
+            Assert.Equal(21, list.Items.Count);
+            Assert.Equal("50 Hz: 18.9 dB", list.Items[0]);
+            wall.Close();
+            g.Close();
+        }
+    }
+}
