@@ -391,9 +391,7 @@ namespace Stairway {
                     unfavDev += (refcurve[i] - p[i]);
                 }
             }
-            // Math.Round rounds halves to even, so 32.5 counts as 32 and 33.5 counts as 34. When
-            // the first rounded sum is exactly 32, neither loop runs, the shift stays 0 and all
-            // four adaptation sums stay 0.
+            // Math.Round rounds halves to even, so 32.5 counts as 32 and 33.5 counts as 34.
             if (Math.Round(unfavDev) > 32) {
                 method = 0;
                 // Lowers the curve 1 dB per pass until the rounded sum is 32 or less. Every pass
@@ -457,11 +455,11 @@ namespace Stairway {
                 // 3 gives 49.
                 maxDevF = 52 - method;
             }
-            else if (Math.Round(unfavDev) < 32) {
-                method = 0;
-                // Raises the curve (negative shift) one dB per pass until the rounded sum reaches
-                // 32 or more.
-                while (Math.Round(unfavDev) < 32) {
+            else {
+                method = 1;
+                // The first pass rates the unshifted curve, and each further pass raises the curve
+                // (negative shift) one dB until the rounded sum reaches 32 or more.
+                do {
                     cSum = 0;
                     ctrSum = 0;
                     ctrExtSum = 0;
@@ -509,7 +507,7 @@ namespace Stairway {
                             cTrExtSum = cTrExtSum + Math.Pow(10, (c[j] - 1 - p[j]) / 10);
                         }
                     }
-                }
+                } while (Math.Round(unfavDev) < 32);
                 // Steps back down one dB when the raise went past 32. This test uses the unrounded
                 // sum, so 32.3 also steps back. Only the deviation sum, maximum and wIndex are
                 // recomputed here; the C and Ctr sums keep the values of the last loop pass.
@@ -535,8 +533,7 @@ namespace Stairway {
                 refs[i] = refcurve[i] - method;
             }
             Console.WriteLine("wrinting c: " + cSum + " Ctr: " + ctrSum + " CtrExt: " + ctrExtSum + "CTempExt: " + cTrExtSum);
-            // Each term is rounded to whole dB. Convert.ToInt32 throws OverflowException for an
-            // infinite or NaN value, which a sum of 0 produces here.
+            // Each term is rounded to whole dB.
             cSum = Convert.ToInt32(Math.Round(cSum - 10 * Math.Log10(cSum) - maxDevF, 0));
             cTrExtSum = Convert.ToInt32(Math.Round(cTrExtSum - 10 * Math.Log10(cTrExtSum) - maxDevF, 0));
             ctrSum = Convert.ToInt32(Math.Round(ctrSum - 10 * Math.Log10(ctrSum) - maxDevF, 0));

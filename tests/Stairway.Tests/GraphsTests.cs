@@ -19,6 +19,22 @@ namespace Stairway.Tests
             return g;
         }
 
+        static readonly double[] RefCurve = { 22, 26, 29, 33, 36, 39, 42, 45, 48, 51, 52, 53, 54, 55, 56, 56, 56, 56, 56, 56, 56 };
+
+        static double[] Bands(Func<int, double> value)
+        {
+            return Enumerable.Range(0, 21).Select(value).ToArray();
+        }
+
+        // Room of 50 m³, partition of 10 m², 0.5 s in every band, air speed 343 m/s.
+        static Graphs Open(double[] traffic, double[] facade, int numberOfFacades, int caMeth)
+        {
+            Graphs g = new Graphs(traffic, null, null, facade, null, 0, numberOfFacades, 0, 0, 0, caMeth, 50, 10,
+                new MaterialData(0, 0, 0, 0, 0, 343), Bands(i => 0.5), null, false, 0, 0, 0, 0, 0);
+            g.Show();
+            return g;
+        }
+
         static GraphPane Pane(Graphs g)
         {
             return ((ZedGraphControl)g.Controls["zedGraphControl1"]).GraphPane;
@@ -62,6 +78,20 @@ namespace Stairway.Tests
             Assert.Equal(21, list.Items.Count);
             Assert.Equal("50 Hz: 18.9 dB", list.Items[0]);
             wall.Close();
+            g.Close();
+        }
+
+        [Fact]
+        public void RatingAtExactly32DbWithoutShift()
+        {
+            double[] facade = (double[])RefCurve.Clone();
+            facade[10] = 20;
+            Graphs g = Open(null, facade, 3, 1);
+            Check(g, "checkBoxAverage", true);
+            Check(g, "checkBoxRefCurve", true);
+            Assert.Equal("Level difference, Dw(C;Ctr;C_(50-5000);Ctr_(50-5000)) = 52(-19;-20;-18;-20) dB", Text(g, "labelLevDiff"));
+            Assert.Equal("Sum of unfavorabile deviations: 32 dB", Text(g, "labelUnfavDev"));
+            Assert.Equal("Maximum unfavorable deviation: 32 dB at 500 Hz", Text(g, "labelMaxUnfavDev"));
             g.Close();
         }
     }
