@@ -598,12 +598,13 @@ namespace Stairway {
 
         /// <summary>
         /// Indoor level per band = A-weighted traffic − facade value + 10·log10(S/10) +
-        /// 10·log10(T/0.5) − 10·log10(V/31) − 3. Each branch first undoes, in faArr itself, the
-        /// conversion CreateChart applied. faArr keeps the undone values afterwards, so every check
-        /// repeats the undo on the already changed array.
+        /// 10·log10(T/0.5) − 10·log10(V/31) − 3. Each branch first undoes the conversion
+        /// CreateChart applied, on a copy of faArr, so the charted values stay in faArr.
         /// </summary>
         private void checkBoxIndoorLevel_CheckedChanged(object sender, EventArgs e) {
             if (faArr != null && trArr != null && checkBoxIndoorLevel.Checked) {
+                double[] chartedFaArr = faArr;
+                faArr = (double[])faArr.Clone();
                 double[] uncorrectedTraf = new double[trArr.Length];
                 indoor = new double[trArr.Length];
                 uncorrectedTraf = trArr;
@@ -711,6 +712,7 @@ namespace Stairway {
                         }
                     }
                 }
+                faArr = chartedFaArr;
                 myCurveIndoor = myPane.AddCurve("Indoor level", null, indoor, Color.DarkOrchid, SymbolType.Default);
                 zgc.AxisChange();
                 Show();

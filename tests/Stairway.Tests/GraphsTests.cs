@@ -94,5 +94,25 @@ namespace Stairway.Tests
             Assert.Equal("Maximum unfavorable deviation: 32 dB at 500 Hz", Text(g, "labelMaxUnfavDev"));
             g.Close();
         }
+
+        [Fact]
+        public void IndoorLevelFollowsFormulaAndRepeats()
+        {
+            Graphs g = Open(Bands(i => 60), Bands(i => 25 + 1.5 * i), 3, 0);
+            Check(g, "checkBoxAverage", true);
+            Check(g, "checkBoxRefCurve", true);
+            string rating = Text(g, "labelLevDiff");
+            Check(g, "checkBoxRefCurve", false);
+            // Traffic + 6 − measured facade + 10·log10(S/10) + 10·log10(T/0.5) − 10·log10(V/31) − 3.
+            string indoor = "Indoor Level, L_ekv,A,24h: " + Math.Round(g.sumLevel(Bands(i => 66 - (25 + 1.5 * i) - 10 * Math.Log10(50 / 31.0) - 3)), 1);
+            Check(g, "checkBoxIndoorLevel", true);
+            Assert.Equal(indoor, Text(g, "labelIndoorLevel"));
+            Check(g, "checkBoxIndoorLevel", false);
+            Check(g, "checkBoxIndoorLevel", true);
+            Assert.Equal(indoor, Text(g, "labelIndoorLevel"));
+            Check(g, "checkBoxRefCurve", true);
+            Assert.Equal(rating, Text(g, "labelLevDiff"));
+            g.Close();
+        }
     }
 }
