@@ -245,10 +245,9 @@ namespace Stairway {
                         faArr[j] = faArr[j] + 10 * Math.Log10(reverberationTime[j] / aa) - 3;
                     }
                 }
-                // The legend text is the part of levDiff before the first comma. levDiff must
-                // contain a comma, and only caMeth 0 to 4 provide one.
-                int index = levDiff.IndexOf(",");
-                myCurveFacade = myPane.AddCurve(levDiff.Remove(index).Trim(), null, faArr, Color.Red, SymbolType.Default);
+                // The legend text is the part of levDiff before the first comma, and empty for
+                // caMeth 9.
+                myCurveFacade = myPane.AddCurve(levDiff.Split(',')[0].Trim(), null, faArr, Color.Red, SymbolType.Default);
             }
             else if (faArr != null && numFa == 0) {
                 Console.WriteLine("Correcting data from calculations");
@@ -257,12 +256,8 @@ namespace Stairway {
                 }
                 if (calcMethod == 0) {
                     Console.WriteLine("Calculating ");
-                    for (int j = 0; j < faArr.Length; j++) {
-                        double aa = 24 * Math.Log(10) / mat.aSpeed * roomVolume / (reverberationTime[j]);
-                        // Calculated spectra get 10·log10(S/A) without the 3 dB used for measured
-                        // ones.
-                        faArr[j] = faArr[j] + 10 * Math.Log10(partitionArea / aa);
-                    }
+                    // Calculated spectra are R already, which methods 1 to 4 convert from, so they
+                    // are charted unchanged.
                 }
                 else if (calcMethod == 1) {
                     Console.WriteLine("Calculating D");
@@ -302,8 +297,7 @@ namespace Stairway {
                         faArr[j] = faArr[j] + 10 * Math.Log10(reverberationTime[j] / bb) - 3;
                     }
                 }
-                int index = levDiff.IndexOf(",");
-                myCurveFacade = myPane.AddCurve(levDiff.Remove(index).Trim(), null, faArr, Color.Red, SymbolType.Default);
+                myCurveFacade = myPane.AddCurve(levDiff.Split(',')[0].Trim(), null, faArr, Color.Red, SymbolType.Default);
             }
             if (numFa != 0) {
                 labelNumFa.Visible = true;
@@ -857,11 +851,10 @@ namespace Stairway {
                     Console.WriteLine(e3.Message);
                 }
             }
-            // When the box is checked, the indoor curve is re-added with the inverse weighting
-            // applied to indoor.
+            // When the box is checked, the indoor curve is re-added. indoor is A-weighted in either
+            // state, so its values stay as they are.
             if (checkBoxAweight.Checked && indoor != null) {
                 try {
-                    indoor = doInverseAweight(indoor);
                     myCurveIndoor.Clear();
                     myCurveIndoor.Label.IsVisible = false;
                     myCurveIndoor = myPane.AddCurve("Indoor level etter A-veiing", null, indoor, Color.DarkOrchid, SymbolType.Default);
@@ -877,8 +870,8 @@ namespace Stairway {
         }
 
         /// <summary>
-        /// Each error bar reaches half a standard deviation either side of the level. For 60 dB
-        /// with a std dev of 4 dB, it runs from 58 to 62 dB.
+        /// Each error bar stands at its band's position and reaches half a standard deviation either
+        /// side of the level. For 60 dB with a std dev of 4 dB, it runs from 58 to 62 dB.
         /// </summary>
         private void checkBoxTrStat_CheckedChanged(object sender, EventArgs e) {
             if (checkBoxTrStat.Checked && trArr != null && trStdDev != null) {
@@ -890,7 +883,7 @@ namespace Stairway {
                         double x = (double)trArr[i];
                         double y = x - (trStdDev[i] / 2);
                         double z = x + (trStdDev[i] / 2);
-                        list.Add(x, y, z);
+                        list.Add(i + 1, y, z);
                     }
                     catch (Exception e2) {
                         Console.WriteLine(e2.Message);
@@ -921,7 +914,7 @@ namespace Stairway {
                     double x = (double)faArr[i];
                     double y = x - (faStdDev[i] / 2);
                     double z = x + (faStdDev[i] / 2);
-                    list.Add(x, y, z);
+                    list.Add(i + 1, y, z);
                 }
                 myCurveFaStdDev = myPane.AddErrorBar("Facade data std.dev.", list, Color.Red);
                 myCurveFaStdDev.Bar.PenWidth = 3;

@@ -122,6 +122,10 @@ namespace Stairway.Tests
             Check(g, "checkBoxIndoorLevel", false);
             Check(g, "checkBoxIndoorLevel", true);
             Assert.Equal(indoor, Text(g, "labelIndoorLevel"));
+            double[] shown = Ys(g, "Indoor level");
+            Check(g, "checkBoxAweight", false);
+            Check(g, "checkBoxAweight", true);
+            Assert.Equal(shown, Ys(g, "Indoor level etter A-veiing"));
             Check(g, "checkBoxRefCurve", true);
             Assert.Equal(rating, Text(g, "labelLevDiff"));
             g.Close();
@@ -145,10 +149,13 @@ namespace Stairway.Tests
             double a = 24 * Math.Log(10) / 343 * 50 / 0.5;
             Graphs r = Open(null, Bands(i => 40), 0, 0);
             Graphs d = Open(null, Bands(i => 40), 0, 1);
-            Assert.Equal(40 + 10 * Math.Log10(10 / a), Curve(r, "Appartent sound reduction").Points[0].Y, 6);
+            Graphs unlabelled = Open(null, Bands(i => 40), 3, 9);
+            Assert.Equal(40, Curve(r, "Appartent sound reduction").Points[0].Y, 6);
             Assert.Equal(40 - 10 * Math.Log10(10 / a) + 3, Curve(d, "Level difference").Points[0].Y, 6);
+            Assert.Equal(40, Curve(unlabelled, "").Points[0].Y, 6);
             r.Close();
             d.Close();
+            unlabelled.Close();
         }
 
         [Fact]
@@ -223,6 +230,7 @@ namespace Stairway.Tests
             PointPair tr = Pane(g).CurveList["Traffic data std.dev."].Points[0];
             PointPair fa = Pane(g).CurveList["Facade data std.dev."].Points[0];
             double fa0 = Curve(g, "Appartent sound reduction").Points[0].Y;
+            Assert.Equal(new double[] { 1, 1 }, new[] { tr.X, fa.X });
             Assert.Equal(44.2 - 3.1 / 2, tr.Y, 6);
             Assert.Equal(44.2 + 3.1 / 2, tr.Z, 6);
             Assert.Equal(fa0 - 2.4 / 2, fa.Y, 6);
