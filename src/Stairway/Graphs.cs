@@ -576,7 +576,7 @@ namespace Stairway {
             }
             else if (faArr == null) {
                 MessageBox.Show("Facade data missing");
-                checkBoxIndoorLevel.Checked = false;
+                checkBoxRefCurve.Checked = false;
             }
             else {
                 // Unchecking assumes both curves were created by an earlier check.
@@ -764,7 +764,7 @@ namespace Stairway {
             }
             else if (faArr == null) {
                 MessageBox.Show("Facade data missing");
-                checkBoxIndoorLevel.Checked = false;
+                checkBoxShiftedRefCurve.Checked = false;
             }
             else {
                 myCurveRefs.Label.IsVisible = false;
@@ -991,15 +991,15 @@ namespace Stairway {
         }
 
         /// <summary>
-        /// fc1, fc2 and fd serve both as an x position on the text axis and as an index into faArr,
-        /// so they must lie in 0..20. A value of 0 means not set.
+        /// fc1, fc2 and fd are 1-based band positions on the text axis, so they must lie in 1..21,
+        /// and the facade value under each is faArr at one less. A value of 0 means not set.
         /// </summary>
         private void checkBoxCritRes_CheckedChanged(object sender, EventArgs e) {
             Console.WriteLine("Adding graphics");
             if (fc1 != 0 && checkBoxCritRes.Checked) {
                 double y = 0;
                 Console.WriteLine("Adding text to show critical frequency1 @" + fc1);
-                y = faArr[Convert.ToInt32(fc1)];
+                y = faArr[Convert.ToInt32(fc1) - 1];
                 // The label sits 5 dB below the facade value, and the arrow runs from the label up
                 // to the curve.
                 text = new TextObj("Critical\n frequency", (float) fc1, (float) y - 5);
@@ -1033,7 +1033,7 @@ namespace Stairway {
             if (fc2 != 0 && checkBoxCritRes.Checked) {
                 double y = 0;
                 Console.WriteLine("Adding text to show critical frequency1 @" + fc2);
-                y = faArr[Convert.ToInt32(fc2)];
+                y = faArr[Convert.ToInt32(fc2) - 1];
                 text2 = new TextObj("Critical\n frequency", (float)fc2, (float)y - 5);
 
                 text2.FontSpec.Angle = 90;
@@ -1064,7 +1064,7 @@ namespace Stairway {
                 Console.WriteLine("Adding text to show mass-air-mass resonance");
                 double yd = 0;
                 Console.WriteLine("Adding text to show mass-air-mass resoanance @ " + fd);
-                yd = faArr[Convert.ToInt32(fd)];
+                yd = faArr[Convert.ToInt32(fd) - 1];
                 text3 = new TextObj("Mas-air-mass\n resonance", (float)fd, (float)yd - 10);
 
                 text3.FontSpec.Angle = 90;
@@ -1117,7 +1117,8 @@ namespace Stairway {
                     for (int j = 0; j < trArr.Length; j++) {
                         // 0.23156 × f is taken as the band width, so a band matches within half of
                         // it either side. The 50 Hz band covers 44.2 to 55.8 Hz. If getFT matches
-                        // several bands, the last one wins; if none match, freqTop stays 0.
+                        // several bands, the last one wins; if none match, freqTop stays 0 and no
+                        // marker is drawn.
                         halfRange = percentSpanRangeOneThird * freqband[j] / 2;
                         if (getFT > freqband[j] - halfRange && getFT < freqband[j] + halfRange) {
                             // Adding 1 turns the band index into its 1-based position on the text
@@ -1127,7 +1128,7 @@ namespace Stairway {
                         }
                     }
                     double y3 = 0;
-                    y3 = trArr[Convert.ToInt32(freqTop)];
+                    y3 = trArr[Convert.ToInt32(freqTop) - 1];
                     text4 = new TextObj("Traffic\n peak", (float)freqTop, (float)y3 - 10);
 
                     text4.FontSpec.Angle = 90;
