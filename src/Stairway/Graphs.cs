@@ -377,8 +377,8 @@ namespace Stairway {
             double[] ctr = new double[] { -25, -23, -21, -20, -20, -18, -16, -15, -14, -13, -12, -11, -9, -8, -9, -10, -11, -13, -15, -16, -18 };
             double unfavDev = 0;
             double maxDev = 0;
-            double maxDevF = 0;
-            int method = 0, wIndex = 0;
+            double rating = 0;
+            int shift = 0, wIndex = 0;
             double cSum = 0, ctrSum = 0, ctrExtSum = 0, cTrExtSum = 0;
             for (int i = 3; i < 19; i++) {
                 if (p[i] < refcurve[i]) {
@@ -387,7 +387,7 @@ namespace Stairway {
             }
             // Math.Round rounds halves to even, so 32.5 counts as 32 and 33.5 counts as 34.
             if (Math.Round(unfavDev) > 32) {
-                method = 0;
+                shift = 0;
                 // Lowers the curve 1 dB per pass until the rounded sum is 32 or less. Every pass
                 // clears and recomputes all sums, so only the last pass's values survive.
                 while (Math.Round(unfavDev) > 32) {
@@ -396,17 +396,17 @@ namespace Stairway {
                     ctrExtSum = 0;
                     cTrExtSum = 0;
                     unfavDev = 0;
-                    method++;
+                    shift++;
                     maxDev = 0;
                     wIndex = 0;
                     for (int j = 3; j < 19; j++) {
-                        if (p[j] < refcurve[j] - method) {
-                            unfavDev = unfavDev + refcurve[j] - method - p[j];
+                        if (p[j] < refcurve[j] - shift) {
+                            unfavDev = unfavDev + refcurve[j] - shift - p[j];
                         }
                         // maxDev starts at 0. When no band lies below the shifted curve, it stays
                         // 0 and wIndex stays 0, which the handlers show as 50 Hz.
-                        if (maxDev < refcurve[j] - method - p[j]) {
-                            maxDev = refcurve[j] - method - p[j];
+                        if (maxDev < refcurve[j] - shift - p[j]) {
+                            maxDev = refcurve[j] - shift - p[j];
                             wIndex = j;
                         }
                         cSum = cSum + Math.Pow(10, (c[j] - p[j]) / 10);
@@ -447,10 +447,10 @@ namespace Stairway {
                 }
                 // The rating is the shifted curve read at 500 Hz, where refcurve is 52. A shift of
                 // 3 gives 49.
-                maxDevF = 52 - method;
+                rating = 52 - shift;
             }
             else {
-                method = 1;
+                shift = 1;
                 // The first pass rates the unshifted curve, and each further pass raises the curve
                 // (negative shift) one dB until the rounded sum reaches 32 or more.
                 do {
@@ -459,15 +459,15 @@ namespace Stairway {
                     ctrExtSum = 0;
                     cTrExtSum = 0;
                     unfavDev = 0;
-                    method = method - 1;
+                    shift = shift - 1;
                     maxDev = 0;
                     wIndex = 0;
                     for (int j = 3; j < 19; j++) {
-                        if (p[j] < refcurve[j] - method) {
-                            unfavDev = unfavDev + refcurve[j] - method - p[j];
+                        if (p[j] < refcurve[j] - shift) {
+                            unfavDev = unfavDev + refcurve[j] - shift - p[j];
                         }
-                        if (maxDev < refcurve[j] - method - p[j]) {
-                            maxDev = refcurve[j] - method - p[j];
+                        if (maxDev < refcurve[j] - shift - p[j]) {
+                            maxDev = refcurve[j] - shift - p[j];
                             wIndex = j;
                         }
                         cSum = cSum + Math.Pow(10, (c[j] - p[j]) / 10);
@@ -506,34 +506,34 @@ namespace Stairway {
                 // sum, so 32.3 also steps back. Only the deviation sum, maximum and wIndex are
                 // recomputed here; the C and Ctr sums keep the values of the last loop pass.
                 if (unfavDev > 32) {
-                    method = method + 1;
+                    shift = shift + 1;
                     maxDev = 0;
                     unfavDev = 0;
                     for (int j = 3; j < 19; j++) {
-                        if (p[j] < refcurve[j] - method) {
-                            unfavDev = unfavDev + refcurve[j] - method - p[j];
+                        if (p[j] < refcurve[j] - shift) {
+                            unfavDev = unfavDev + refcurve[j] - shift - p[j];
                         }
-                        if (maxDev < refcurve[j] - method - p[j]) {
-                            maxDev = refcurve[j] - method - p[j];
+                        if (maxDev < refcurve[j] - shift - p[j]) {
+                            maxDev = refcurve[j] - shift - p[j];
                             wIndex = j;
                         }
                     }
                 }
-                maxDevF = 52 - method;
+                rating = 52 - shift;
             }
             // refs now holds the shifted curve for all 21 bands. The shifted-curve handler reads
             // it right after calling calcW.
             for (int i = 0; i < refcurve.Length; i++) {
-                refs[i] = refcurve[i] - method;
+                refs[i] = refcurve[i] - shift;
             }
             Console.WriteLine("wrinting c: " + cSum + " Ctr: " + ctrSum + " CtrExt: " + ctrExtSum + "CTempExt: " + cTrExtSum);
             // Each term is rounded to whole dB.
-            cSum = Convert.ToInt32(Math.Round(cSum - 10 * Math.Log10(cSum) - maxDevF, 0));
-            cTrExtSum = Convert.ToInt32(Math.Round(cTrExtSum - 10 * Math.Log10(cTrExtSum) - maxDevF, 0));
-            ctrSum = Convert.ToInt32(Math.Round(ctrSum - 10 * Math.Log10(ctrSum) - maxDevF, 0));
-            ctrExtSum = Convert.ToInt32(Math.Round(ctrExtSum - 10 * Math.Log10(ctrExtSum) - maxDevF, 0));
+            cSum = Convert.ToInt32(Math.Round(cSum - 10 * Math.Log10(cSum) - rating, 0));
+            cTrExtSum = Convert.ToInt32(Math.Round(cTrExtSum - 10 * Math.Log10(cTrExtSum) - rating, 0));
+            ctrSum = Convert.ToInt32(Math.Round(ctrSum - 10 * Math.Log10(ctrSum) - rating, 0));
+            ctrExtSum = Convert.ToInt32(Math.Round(ctrExtSum - 10 * Math.Log10(ctrExtSum) - rating, 0));
             Console.WriteLine("wrinting c: " + cSum + " Ctr: " + ctrSum + " CtrExt: " + ctrExtSum + "CTempExt: " + cTrExtSum);
-            returns[0] = maxDevF;
+            returns[0] = rating;
             returns[1] = unfavDev;
             returns[2] = maxDev;
             returns[3] = cSum;
@@ -553,7 +553,7 @@ namespace Stairway {
             if (checkBoxRefCurve.Checked && faArr != null) {
 
                 double[] p = calcW(faArr);
-                int fav = Convert.ToInt32(p.GetValue(0));
+                int rating = Convert.ToInt32(p.GetValue(0));
                 double unfavDev = Convert.ToDouble(p.GetValue(1));
                 double maxDev = Convert.ToDouble(p.GetValue(2));
                 double cSum = Convert.ToDouble(p.GetValue(3));
@@ -569,7 +569,7 @@ namespace Stairway {
                 double[] refsy = { 22, 26, 29, 33, 29, 29, 29, 29, 29, 29, 29, 29, 29, 29, 29, 29, 29, 29, 56, 56, 56 };
                 myRefCurveMakeInvisibleLine = myPane.AddCurve(null, null, refsy, Color.White, SymbolType.Default);
                 myRefCurve = myPane.AddCurve("Ref curve", null, refcurve, Color.Orange, SymbolType.Default);
-                labelLevDiff.Text = (levDiff + fav + "(" + cSum + ";" + ctrSum + ";" + cTrExtSum + ";" + ctrExtSum + ") dB");
+                labelLevDiff.Text = (levDiff + rating + "(" + cSum + ";" + ctrSum + ";" + cTrExtSum + ";" + ctrExtSum + ") dB");
                 zgc.AxisChange();
                 Show();
                 Refresh();
@@ -734,7 +734,7 @@ namespace Stairway {
         private void checkBoxShiftedRefCurve_CheckedChanged(object sender, EventArgs e) {
             if (faArr != null && checkBoxAverage.Checked && checkBoxShiftedRefCurve.Checked) {
                 double[] p = calcW(faArr);
-                int fav = Convert.ToInt32(p.GetValue(0));
+                int rating = Convert.ToInt32(p.GetValue(0));
                 double unfavDev = Convert.ToDouble(p.GetValue(1));
                 double maxDev = Convert.ToDouble(p.GetValue(2));
                 double cSum = Convert.ToDouble(p.GetValue(3));
@@ -757,7 +757,7 @@ namespace Stairway {
                 refs[20] = this.refs[20];
                 myShiftedRefCurveMakeInvisibleLine = myPane.AddCurve(null, null, refs, Color.White, SymbolType.Default);
                 myCurveRefs = myPane.AddCurve("Shifted referance curve", null, this.refs, Color.Orange, SymbolType.Default);
-                labelLevDiff.Text = (levDiff + fav + "(" + cSum + ";" + ctrSum + ";" + cTrExtSum + ";" + ctrExtSum + ") dB");
+                labelLevDiff.Text = (levDiff + rating + "(" + cSum + ";" + ctrSum + ";" + cTrExtSum + ";" + ctrExtSum + ") dB");
                 zgc.AxisChange();
                 Show();
                 Refresh();
