@@ -379,7 +379,7 @@ namespace Stairway {
             double maxDev = 0;
             double rating = 0;
             int shift = 0, wIndex = 0;
-            double cSum = 0, ctrSum = 0, ctrExtSum = 0, cTrExtSum = 0;
+            double cSum = 0, ctrSum = 0, ctrExtSum = 0, cExtSum = 0;
             for (int i = 3; i < 19; i++) {
                 if (p[i] < refcurve[i]) {
                     unfavDev += (refcurve[i] - p[i]);
@@ -394,7 +394,7 @@ namespace Stairway {
                     cSum = 0;
                     ctrSum = 0;
                     ctrExtSum = 0;
-                    cTrExtSum = 0;
+                    cExtSum = 0;
                     unfavDev = 0;
                     shift++;
                     maxDev = 0;
@@ -430,18 +430,18 @@ namespace Stairway {
                         }
                         // This extended sum uses the C spectrum lowered by 1 dB in every band.
                         if (j == 3) {
-                            cTrExtSum = cTrExtSum + Math.Pow(10, (c[j - 3] - 1 - p[j - 3]) / 10);
-                            cTrExtSum = cTrExtSum + Math.Pow(10, (c[j - 2] - 1 - p[j - 2]) / 10);
-                            cTrExtSum = cTrExtSum + Math.Pow(10, (c[j - 1] - 1 - p[j - 1]) / 10);
-                            cTrExtSum = cTrExtSum + Math.Pow(10, (c[j] - 1 - p[j]) / 10);
+                            cExtSum = cExtSum + Math.Pow(10, (c[j - 3] - 1 - p[j - 3]) / 10);
+                            cExtSum = cExtSum + Math.Pow(10, (c[j - 2] - 1 - p[j - 2]) / 10);
+                            cExtSum = cExtSum + Math.Pow(10, (c[j - 1] - 1 - p[j - 1]) / 10);
+                            cExtSum = cExtSum + Math.Pow(10, (c[j] - 1 - p[j]) / 10);
                         }
                         else if (j == 18) {
-                            cTrExtSum = cTrExtSum + Math.Pow(10, (c[j + 2] - 1 - p[j + 2]) / 10);
-                            cTrExtSum = cTrExtSum + Math.Pow(10, (c[j + 1] - 1 - p[j + 1]) / 10);
-                            cTrExtSum = cTrExtSum + Math.Pow(10, (c[j] - 1 - p[j]) / 10);
+                            cExtSum = cExtSum + Math.Pow(10, (c[j + 2] - 1 - p[j + 2]) / 10);
+                            cExtSum = cExtSum + Math.Pow(10, (c[j + 1] - 1 - p[j + 1]) / 10);
+                            cExtSum = cExtSum + Math.Pow(10, (c[j] - 1 - p[j]) / 10);
                         }
                         else {
-                            cTrExtSum = cTrExtSum + Math.Pow(10, (c[j] - 1 - p[j]) / 10);
+                            cExtSum = cExtSum + Math.Pow(10, (c[j] - 1 - p[j]) / 10);
                         }
                     }
                 }
@@ -457,7 +457,7 @@ namespace Stairway {
                     cSum = 0;
                     ctrSum = 0;
                     ctrExtSum = 0;
-                    cTrExtSum = 0;
+                    cExtSum = 0;
                     unfavDev = 0;
                     shift = shift - 1;
                     maxDev = 0;
@@ -487,18 +487,18 @@ namespace Stairway {
                             ctrExtSum = ctrExtSum + Math.Pow(10, (ctr[j] - p[j]) / 10);
                         }
                         if (j == 3) {
-                            cTrExtSum = cTrExtSum + Math.Pow(10, (c[j - 3] - 1 - p[j - 3]) / 10);
-                            cTrExtSum = cTrExtSum + Math.Pow(10, (c[j - 2] - 1 - p[j - 2]) / 10);
-                            cTrExtSum = cTrExtSum + Math.Pow(10, (c[j - 1] - 1 - p[j - 1]) / 10);
-                            cTrExtSum = cTrExtSum + Math.Pow(10, (c[j] - 1 - p[j]) / 10);
+                            cExtSum = cExtSum + Math.Pow(10, (c[j - 3] - 1 - p[j - 3]) / 10);
+                            cExtSum = cExtSum + Math.Pow(10, (c[j - 2] - 1 - p[j - 2]) / 10);
+                            cExtSum = cExtSum + Math.Pow(10, (c[j - 1] - 1 - p[j - 1]) / 10);
+                            cExtSum = cExtSum + Math.Pow(10, (c[j] - 1 - p[j]) / 10);
                         }
                         else if (j == 18) {
-                            cTrExtSum = cTrExtSum + Math.Pow(10, (c[j + 2] - 1 - p[j + 2]) / 10);
-                            cTrExtSum = cTrExtSum + Math.Pow(10, (c[j + 1] - 1 - p[j + 1]) / 10);
-                            cTrExtSum = cTrExtSum + Math.Pow(10, (c[j] - 1 - p[j]) / 10);
+                            cExtSum = cExtSum + Math.Pow(10, (c[j + 2] - 1 - p[j + 2]) / 10);
+                            cExtSum = cExtSum + Math.Pow(10, (c[j + 1] - 1 - p[j + 1]) / 10);
+                            cExtSum = cExtSum + Math.Pow(10, (c[j] - 1 - p[j]) / 10);
                         }
                         else {
-                            cTrExtSum = cTrExtSum + Math.Pow(10, (c[j] - 1 - p[j]) / 10);
+                            cExtSum = cExtSum + Math.Pow(10, (c[j] - 1 - p[j]) / 10);
                         }
                     }
                 } while (Math.Round(unfavDev) < 32);
@@ -526,19 +526,19 @@ namespace Stairway {
             for (int i = 0; i < refcurve.Length; i++) {
                 refs[i] = refcurve[i] - shift;
             }
-            Console.WriteLine("wrinting c: " + cSum + " Ctr: " + ctrSum + " CtrExt: " + ctrExtSum + "CTempExt: " + cTrExtSum);
+            Console.WriteLine("wrinting c: " + cSum + " Ctr: " + ctrSum + " CtrExt: " + ctrExtSum + "CTempExt: " + cExtSum);
             // Each term is rounded to whole dB.
             cSum = Convert.ToInt32(Math.Round(cSum - 10 * Math.Log10(cSum) - rating, 0));
-            cTrExtSum = Convert.ToInt32(Math.Round(cTrExtSum - 10 * Math.Log10(cTrExtSum) - rating, 0));
+            cExtSum = Convert.ToInt32(Math.Round(cExtSum - 10 * Math.Log10(cExtSum) - rating, 0));
             ctrSum = Convert.ToInt32(Math.Round(ctrSum - 10 * Math.Log10(ctrSum) - rating, 0));
             ctrExtSum = Convert.ToInt32(Math.Round(ctrExtSum - 10 * Math.Log10(ctrExtSum) - rating, 0));
-            Console.WriteLine("wrinting c: " + cSum + " Ctr: " + ctrSum + " CtrExt: " + ctrExtSum + "CTempExt: " + cTrExtSum);
+            Console.WriteLine("wrinting c: " + cSum + " Ctr: " + ctrSum + " CtrExt: " + ctrExtSum + "CTempExt: " + cExtSum);
             returns[0] = rating;
             returns[1] = unfavDev;
             returns[2] = maxDev;
             returns[3] = cSum;
             returns[4] = ctrSum;
-            returns[5] = cTrExtSum;
+            returns[5] = cExtSum;
             returns[6] = ctrExtSum;
             returns[7] = wIndex;
             returns[8] = 1;
@@ -558,7 +558,7 @@ namespace Stairway {
                 double maxDev = Convert.ToDouble(p.GetValue(2));
                 double cSum = Convert.ToDouble(p.GetValue(3));
                 double ctrSum = Convert.ToDouble(p.GetValue(4));
-                double cTrExtSum = Convert.ToDouble(p.GetValue(5));
+                double cExtSum = Convert.ToDouble(p.GetValue(5));
                 double ctrExtSum = Convert.ToDouble(p.GetValue(6));
                 // calcW returns a band index, and it is shown here in Hz.
                 String wIndex = freqband[(Convert.ToInt32(p.GetValue(7)))].ToString();
@@ -569,7 +569,7 @@ namespace Stairway {
                 double[] refsy = { 22, 26, 29, 33, 29, 29, 29, 29, 29, 29, 29, 29, 29, 29, 29, 29, 29, 29, 56, 56, 56 };
                 myRefCurveMakeInvisibleLine = myPane.AddCurve(null, null, refsy, Color.White, SymbolType.Default);
                 myRefCurve = myPane.AddCurve("Ref curve", null, refcurve, Color.Orange, SymbolType.Default);
-                labelLevDiff.Text = (levDiff + rating + "(" + cSum + ";" + ctrSum + ";" + cTrExtSum + ";" + ctrExtSum + ") dB");
+                labelLevDiff.Text = (levDiff + rating + "(" + cSum + ";" + ctrSum + ";" + cExtSum + ";" + ctrExtSum + ") dB");
                 zgc.AxisChange();
                 Show();
                 Refresh();
@@ -739,7 +739,7 @@ namespace Stairway {
                 double maxDev = Convert.ToDouble(p.GetValue(2));
                 double cSum = Convert.ToDouble(p.GetValue(3));
                 double ctrSum = Convert.ToDouble(p.GetValue(4));
-                double cTrExtSum = Convert.ToDouble(p.GetValue(5));
+                double cExtSum = Convert.ToDouble(p.GetValue(5));
                 double ctrExtSum = Convert.ToDouble(p.GetValue(6));
                 String wIndex = freqband[(Convert.ToInt32(p.GetValue(7)))].ToString();
                 labelUnfavDev.Text = "Sum of unfavorabile deviations: " + Math.Round(unfavDev, 1) + " dB";
@@ -757,7 +757,7 @@ namespace Stairway {
                 refs[20] = this.refs[20];
                 myShiftedRefCurveMakeInvisibleLine = myPane.AddCurve(null, null, refs, Color.White, SymbolType.Default);
                 myCurveRefs = myPane.AddCurve("Shifted referance curve", null, this.refs, Color.Orange, SymbolType.Default);
-                labelLevDiff.Text = (levDiff + rating + "(" + cSum + ";" + ctrSum + ";" + cTrExtSum + ";" + ctrExtSum + ") dB");
+                labelLevDiff.Text = (levDiff + rating + "(" + cSum + ";" + ctrSum + ";" + cExtSum + ";" + ctrExtSum + ") dB");
                 zgc.AxisChange();
                 Show();
                 Refresh();
