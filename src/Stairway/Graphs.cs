@@ -553,17 +553,17 @@ namespace Stairway {
             if (checkBoxRefCurve.Checked && faArr != null) {
 
                 double[] p = calcW(faArr);
-                int rating = Convert.ToInt32(p.GetValue(0));
-                double unfavDev = Convert.ToDouble(p.GetValue(1));
-                double maxDev = Convert.ToDouble(p.GetValue(2));
-                double cSum = Convert.ToDouble(p.GetValue(3));
-                double ctrSum = Convert.ToDouble(p.GetValue(4));
-                double cExtSum = Convert.ToDouble(p.GetValue(5));
-                double ctrExtSum = Convert.ToDouble(p.GetValue(6));
+                int rating = Convert.ToInt32(p[0]);
+                double unfavDev = p[1];
+                double maxDev = p[2];
+                double cSum = p[3];
+                double ctrSum = p[4];
+                double cExtSum = p[5];
+                double ctrExtSum = p[6];
                 // calcW returns a band index, and it is shown here in Hz.
-                String wIndex = freqband[(Convert.ToInt32(p.GetValue(7)))].ToString();
+                String maxDevFreq = freqband[Convert.ToInt32(p[7])].ToString();
                 labelUnfavDev.Text = "Sum of unfavorabile deviations: " + Math.Round(unfavDev, 1) + " dB";
-                labelMaxUnfavDev.Text = "Maximum unfavorable deviation: " + Math.Round(maxDev, 1) + " dB" + " at " + wIndex + " Hz";
+                labelMaxUnfavDev.Text = "Maximum unfavorable deviation: " + Math.Round(maxDev, 1) + " dB" + " at " + maxDevFreq + " Hz";
                 // This white curve equals the reference in bands 0..3 and 18..20 and stays at 29
                 // in between.
                 double[] refsy = { 22, 26, 29, 33, 29, 29, 29, 29, 29, 29, 29, 29, 29, 29, 29, 29, 29, 29, 56, 56, 56 };
@@ -734,16 +734,16 @@ namespace Stairway {
         private void checkBoxShiftedRefCurve_CheckedChanged(object sender, EventArgs e) {
             if (faArr != null && checkBoxAverage.Checked && checkBoxShiftedRefCurve.Checked) {
                 double[] p = calcW(faArr);
-                int rating = Convert.ToInt32(p.GetValue(0));
-                double unfavDev = Convert.ToDouble(p.GetValue(1));
-                double maxDev = Convert.ToDouble(p.GetValue(2));
-                double cSum = Convert.ToDouble(p.GetValue(3));
-                double ctrSum = Convert.ToDouble(p.GetValue(4));
-                double cExtSum = Convert.ToDouble(p.GetValue(5));
-                double ctrExtSum = Convert.ToDouble(p.GetValue(6));
-                String wIndex = freqband[(Convert.ToInt32(p.GetValue(7)))].ToString();
+                int rating = Convert.ToInt32(p[0]);
+                double unfavDev = p[1];
+                double maxDev = p[2];
+                double cSum = p[3];
+                double ctrSum = p[4];
+                double cExtSum = p[5];
+                double ctrExtSum = p[6];
+                String maxDevFreq = freqband[Convert.ToInt32(p[7])].ToString();
                 labelUnfavDev.Text = "Sum of unfavorabile deviations: " + Math.Round(unfavDev, 1) + " dB";
-                labelMaxUnfavDev.Text = "Maximum unfavorable deviation: " + Math.Round(maxDev, 1) + " dB" + " at " + wIndex + " Hz";
+                labelMaxUnfavDev.Text = "Maximum unfavorable deviation: " + Math.Round(maxDev, 1) + " dB" + " at " + maxDevFreq + " Hz";
                 // This local refs hides the field. Its ends are copied from the shifted curve and
                 // its middle stays at 29, the same pattern as the white curve for the unshifted
                 // reference.
