@@ -108,7 +108,6 @@ namespace Stairway {
             trStdDev = trafficStdDev;
 
             faArr = facadeArr;
-            buildings = 0;
             buildings = buildingsCorr;
             faStdDev = facadeStdDev;
             numFa = numberOfFacades;
@@ -599,9 +598,8 @@ namespace Stairway {
             if (faArr != null && trArr != null && checkBoxIndoorLevel.Checked) {
                 double[] chartedFaArr = faArr;
                 faArr = (double[])faArr.Clone();
-                double[] uncorrectedTraf = new double[trArr.Length];
+                double[] uncorrectedTraf = trArr;
                 indoor = new double[trArr.Length];
-                uncorrectedTraf = trArr;
                 // With the A-weight box checked, trArr is used as it is. Otherwise a weighted copy
                 // is made and trArr itself is left unchanged.
                 if (!checkBoxAweight.Checked) {
@@ -711,9 +709,8 @@ namespace Stairway {
                 zgc.AxisChange();
                 Show();
                 Refresh();
-                double containerSum = 0;
                 // The single indoor figure is the energetic sum of the bands.
-                containerSum = sumLevel(indoor); ;
+                double containerSum = sumLevel(indoor);
                 labelIndoorLevel.Text = "Indoor Level, L_ekv,A,24h: " + Math.Round(containerSum, 1);
             }
             else if (faArr == null || trArr == null) {
@@ -880,7 +877,7 @@ namespace Stairway {
 
                 for (int i = 0; i < trStdDev.Length; i++) {
                     try {
-                        double x = (double)trArr[i];
+                        double x = trArr[i];
                         double y = x - (trStdDev[i] / 2);
                         double z = x + (trStdDev[i] / 2);
                         list.Add(i + 1, y, z);
@@ -911,7 +908,7 @@ namespace Stairway {
                 PointPairList list = new PointPairList();
 
                 for (int i = 0; i < faStdDev.Length; i++) {
-                    double x = (double)faArr[i];
+                    double x = faArr[i];
                     double y = x - (faStdDev[i] / 2);
                     double z = x + (faStdDev[i] / 2);
                     list.Add(i + 1, y, z);
@@ -997,9 +994,8 @@ namespace Stairway {
         private void checkBoxCritRes_CheckedChanged(object sender, EventArgs e) {
             Console.WriteLine("Adding graphics");
             if (fc1 != 0 && checkBoxCritRes.Checked) {
-                double y = 0;
                 Console.WriteLine("Adding text to show critical frequency1 @" + fc1);
-                y = faArr[Convert.ToInt32(fc1) - 1];
+                double y = faArr[Convert.ToInt32(fc1) - 1];
                 // The label sits 5 dB below the facade value, and the arrow runs from the label up
                 // to the curve.
                 text = new TextObj("Critical\n frequency", (float) fc1, (float) y - 5);
@@ -1031,9 +1027,8 @@ namespace Stairway {
             }
             
             if (fc2 != 0 && checkBoxCritRes.Checked) {
-                double y = 0;
                 Console.WriteLine("Adding text to show critical frequency1 @" + fc2);
-                y = faArr[Convert.ToInt32(fc2) - 1];
+                double y = faArr[Convert.ToInt32(fc2) - 1];
                 text2 = new TextObj("Critical\n frequency", (float)fc2, (float)y - 5);
 
                 text2.FontSpec.Angle = 90;
@@ -1062,9 +1057,8 @@ namespace Stairway {
 
             if (fd != 0 && checkBoxCritRes.Checked) {
                 Console.WriteLine("Adding text to show mass-air-mass resonance");
-                double yd = 0;
                 Console.WriteLine("Adding text to show mass-air-mass resoanance @ " + fd);
-                yd = faArr[Convert.ToInt32(fd) - 1];
+                double yd = faArr[Convert.ToInt32(fd) - 1];
                 text3 = new TextObj("Mas-air-mass\n resonance", (float)fd, (float)yd - 10);
 
                 text3.FontSpec.Angle = 90;
@@ -1110,9 +1104,8 @@ namespace Stairway {
                 // Integer division truncates. For example, opm 1500 and sylnr 4 give 3000 / 60 =
                 // 50.
                 getFT = (opm * sylnr / 2) / 60;
-                double percentSpanRangeOneThird = 0;
+                double percentSpanRangeOneThird = 0.23156;
                 double halfRange = 0;
-                percentSpanRangeOneThird = 0.23156;
                 try {
                     for (int j = 0; j < trArr.Length; j++) {
                         // 0.23156 × f is taken as the band width, so a band matches within half of
@@ -1127,8 +1120,7 @@ namespace Stairway {
                             Console.WriteLine("traffic peak @ " + freqTop);
                         }
                     }
-                    double y3 = 0;
-                    y3 = trArr[Convert.ToInt32(freqTop) - 1];
+                    double y3 = trArr[freqTop - 1];
                     text4 = new TextObj("Traffic\n peak", (float)freqTop, (float)y3 - 10);
 
                     text4.FontSpec.Angle = 90;
