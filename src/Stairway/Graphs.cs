@@ -929,7 +929,7 @@ namespace Stairway {
                 MessageBox.Show("Facade data missing");
         }
 
-        private void checkBoxSmoothTr_CheckedChanged(object sender, EventArgs e) {
+        private void checkBoxSmooth_CheckedChanged(object sender, EventArgs e) {
             if (trArr != null && checkBoxSmooth.Checked)
                 myCurveTraffic.Line.IsSmooth = true;
             else if (trArr != null && !checkBoxSmooth.Checked)
@@ -1400,7 +1400,7 @@ namespace Stairway {
             this.checkBoxSmooth.TabIndex = 98;
             this.checkBoxSmooth.Text = "Smooth graphs";
             this.checkBoxSmooth.UseVisualStyleBackColor = true;
-            this.checkBoxSmooth.CheckedChanged += new System.EventHandler(this.checkBoxSmoothTr_CheckedChanged);
+            this.checkBoxSmooth.CheckedChanged += new System.EventHandler(this.checkBoxSmooth_CheckedChanged);
             // 
             // checkBoxLegend
             // 
