@@ -371,7 +371,7 @@ namespace Stairway {
         /// </summary>
         private double[] calcW(double[] p) {
             returns = new double[9];
-            refs = new double[] { 22, 26, 29, 33, 36, 39, 42, 45, 48, 51, 52, 53, 54, 55, 56, 56, 56, 56, 56, 56, 56 };
+            refs = new double[refcurve.Length];
             double[] c = new double[] { -40, -36, -33, -29, -26, -23, -21, -19, -17, -15, -13, -12, -11, -10, -9, -9, -9, -9, -9, -9, -9 };
             double[] ctr = new double[] { -25, -23, -21, -20, -20, -18, -16, -15, -14, -13, -12, -11, -9, -8, -9, -10, -11, -13, -15, -16, -18 };
             double unfavDev = 0;
