@@ -1098,22 +1098,22 @@ namespace Stairway {
         }
 
         private void checkBoxCritTopsTr_CheckedChanged(object sender, EventArgs e) {
-            int getFT = 0;
+            int firingFreq = 0;
             int freqTop = 0;
             if (opm != 0 && sylnr != 0 && checkBoxCritTopsTr.Checked) {
                 // Integer division truncates. For example, opm 1500 and sylnr 4 give 3000 / 60 =
                 // 50.
-                getFT = (opm * sylnr / 2) / 60;
+                firingFreq = (opm * sylnr / 2) / 60;
                 double percentSpanRangeOneThird = 0.23156;
                 double halfRange = 0;
                 try {
                     for (int j = 0; j < trArr.Length; j++) {
                         // 0.23156 × f is taken as the band width, so a band matches within half of
-                        // it either side. The 50 Hz band covers 44.2 to 55.8 Hz. If getFT matches
+                        // it either side. The 50 Hz band covers 44.2 to 55.8 Hz. If firingFreq matches
                         // several bands, the last one wins; if none match, freqTop stays 0 and no
                         // marker is drawn.
                         halfRange = percentSpanRangeOneThird * freqband[j] / 2;
-                        if (getFT > freqband[j] - halfRange && getFT < freqband[j] + halfRange) {
+                        if (firingFreq > freqband[j] - halfRange && firingFreq < freqband[j] + halfRange) {
                             // Adding 1 turns the band index into its 1-based position on the text
                             // axis.
                             freqTop = j + 1;
