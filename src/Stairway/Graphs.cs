@@ -598,12 +598,12 @@ namespace Stairway {
             if (faArr != null && trArr != null && checkBoxIndoorLevel.Checked) {
                 double[] chartedFaArr = faArr;
                 faArr = (double[])faArr.Clone();
-                double[] uncorrectedTraf = trArr;
+                double[] aWeightedTraf = trArr;
                 indoor = new double[trArr.Length];
                 // With the A-weight box checked, trArr is used as it is. Otherwise a weighted copy
                 // is made and trArr itself is left unchanged.
                 if (!checkBoxAweight.Checked) {
-                    uncorrectedTraf = doAweight(trArr);
+                    aWeightedTraf = doAweight(trArr);
                 }
                 if (faArr != null && numFa != 0) {
                     Console.WriteLine("Correcting data from StairWay");
@@ -618,13 +618,13 @@ namespace Stairway {
                             faArr[j] = faArr[j] - (10 * Math.Log10(partitionArea / aa) - 3);
                             // For S = 10 m², T = 0.5 s and V = 31 m³, the three room terms are 0,
                             // so 70 dB traffic against 40 dB gives 70 − 40 − 3 = 27 dB.
-                            indoor[j] = uncorrectedTraf[j] - faArr[j] + 10 * Math.Log10(partitionArea / (10)) + 10 * Math.Log10(reverberationTime[j] / (0.5)) - 10 * Math.Log10((roomVolume / 31)) - 3;
+                            indoor[j] = aWeightedTraf[j] - faArr[j] + 10 * Math.Log10(partitionArea / (10)) + 10 * Math.Log10(reverberationTime[j] / (0.5)) - 10 * Math.Log10((roomVolume / 31)) - 3;
                         }
                     }
                     else if (calcMethod == 1) {
                         Console.WriteLine("Calculating D");
                         for (int j = 0; j < faArr.Length; j++) {
-                            indoor[j] = uncorrectedTraf[j] - faArr[j] + 10 * Math.Log10(partitionArea / (10)) + 10 * Math.Log10(reverberationTime[j] / (0.5)) - 10 * Math.Log10((roomVolume / 31)) - 3;
+                            indoor[j] = aWeightedTraf[j] - faArr[j] + 10 * Math.Log10(partitionArea / (10)) + 10 * Math.Log10(reverberationTime[j] / (0.5)) - 10 * Math.Log10((roomVolume / 31)) - 3;
                         }
                     }
                     else if (calcMethod == 2) {
@@ -633,7 +633,7 @@ namespace Stairway {
                             double aa = 24 * Math.Log(10) / mat.aSpeed * roomVolume / (reverberationTime[j]);
                             double bb = 10;
                             faArr[j] = faArr[j] + 3 + 10 * Math.Log10(aa / bb);
-                            indoor[j] = uncorrectedTraf[j] - faArr[j] + 10 * Math.Log10(partitionArea / (10)) + 10 * Math.Log10(reverberationTime[j] / (0.5)) - 10 * Math.Log10((roomVolume / 31)) - 3;
+                            indoor[j] = aWeightedTraf[j] - faArr[j] + 10 * Math.Log10(partitionArea / (10)) + 10 * Math.Log10(reverberationTime[j] / (0.5)) - 10 * Math.Log10((roomVolume / 31)) - 3;
                         }
                     }
                     else if (calcMethod == 3) {
@@ -641,7 +641,7 @@ namespace Stairway {
                         for (int j = 0; j < faArr.Length; j++) {
                             double aa = 0.5;
                             faArr[j] = faArr[j] - 10 * Math.Log10(reverberationTime[j] / aa);
-                            indoor[j] = uncorrectedTraf[j] - faArr[j] + 10 * Math.Log10(partitionArea / (10)) + 10 * Math.Log10(reverberationTime[j] / (0.5)) - 10 * Math.Log10((roomVolume / 31)) - 3;
+                            indoor[j] = aWeightedTraf[j] - faArr[j] + 10 * Math.Log10(partitionArea / (10)) + 10 * Math.Log10(reverberationTime[j] / (0.5)) - 10 * Math.Log10((roomVolume / 31)) - 3;
                         }
                     }
                     else if (calcMethod == 4) {
@@ -649,7 +649,7 @@ namespace Stairway {
                         for (int j = 0; j < faArr.Length; j++) {
                             double aa = 0.5;
                             faArr[j] = faArr[j] - 10 * Math.Log10(reverberationTime[j] / aa) + 3;
-                            indoor[j] = uncorrectedTraf[j] - faArr[j] + 10 * Math.Log10(partitionArea / (10)) + 10 * Math.Log10(reverberationTime[j] / (0.5)) - 10 * Math.Log10((roomVolume / 31)) - 3;
+                            indoor[j] = aWeightedTraf[j] - faArr[j] + 10 * Math.Log10(partitionArea / (10)) + 10 * Math.Log10(reverberationTime[j] / (0.5)) - 10 * Math.Log10((roomVolume / 31)) - 3;
                         }
                     }
                 }
@@ -662,7 +662,7 @@ namespace Stairway {
                         Console.WriteLine("Calculating R");
                         for (int j = 0; j < faArr.Length; j++) {
                             // Calculated R values enter the formula unchanged.
-                            indoor[j] = uncorrectedTraf[j] - faArr[j] + (10 * Math.Log10(partitionArea / (10))) + (10 * Math.Log10(reverberationTime[j] / (0.5)))
+                            indoor[j] = aWeightedTraf[j] - faArr[j] + (10 * Math.Log10(partitionArea / (10))) + (10 * Math.Log10(reverberationTime[j] / (0.5)))
                                 - (10 * Math.Log10(roomVolume / 31)) - 3;
                         }
                     }
@@ -671,7 +671,7 @@ namespace Stairway {
                         for (int j = 0; j < faArr.Length; j++) {
                             double aa = 24 * Math.Log(10) / mat.aSpeed * roomVolume / (reverberationTime[j]);
                             faArr[j] = faArr[j] + 10 * Math.Log10(partitionArea / aa) - 3;
-                            indoor[j] = uncorrectedTraf[j] - faArr[j] + 10 * Math.Log10(partitionArea / (10)) + 10 * Math.Log10(reverberationTime[j] / (0.5)) - 10 * Math.Log10((roomVolume / 31)) - 3;
+                            indoor[j] = aWeightedTraf[j] - faArr[j] + 10 * Math.Log10(partitionArea / (10)) + 10 * Math.Log10(reverberationTime[j] / (0.5)) - 10 * Math.Log10((roomVolume / 31)) - 3;
                         }
                     }
                     else if (calcMethod == 2) {
@@ -681,7 +681,7 @@ namespace Stairway {
                             double bb = 10;
                             faArr[j] = faArr[j] - (-10 * Math.Log10(partitionArea / aa) + 3);
                             faArr[j] = faArr[j] - (-3 - 10 * Math.Log10(aa / bb));
-                            indoor[j] = uncorrectedTraf[j] - faArr[j] + 10 * Math.Log10(partitionArea / (10)) + 10 * Math.Log10(reverberationTime[j] / (0.5)) - 10 * Math.Log10((roomVolume / 31)) - 3;
+                            indoor[j] = aWeightedTraf[j] - faArr[j] + 10 * Math.Log10(partitionArea / (10)) + 10 * Math.Log10(reverberationTime[j] / (0.5)) - 10 * Math.Log10((roomVolume / 31)) - 3;
                         }
                     }
                     else if (calcMethod == 3) {
@@ -691,7 +691,7 @@ namespace Stairway {
                             double bb = 0.5;
                             faArr[j] = faArr[j] + 10 * Math.Log10(partitionArea / aa) - 3;
                             faArr[j] = faArr[j] - 10 * Math.Log10(reverberationTime[j] / bb);
-                            indoor[j] = uncorrectedTraf[j] - faArr[j] + 10 * Math.Log10(partitionArea / (10)) + 10 * Math.Log10(reverberationTime[j] / (0.5)) - 10 * Math.Log10((roomVolume / 31)) - 3;
+                            indoor[j] = aWeightedTraf[j] - faArr[j] + 10 * Math.Log10(partitionArea / (10)) + 10 * Math.Log10(reverberationTime[j] / (0.5)) - 10 * Math.Log10((roomVolume / 31)) - 3;
                         }
                     }
                     else if (calcMethod == 4) {
@@ -700,7 +700,7 @@ namespace Stairway {
                             double bb = 0.5;
                             faArr[j] = faArr[j] + 10 * Math.Log10(partitionArea / aa) + 3;
                             faArr[j] = faArr[j] - 10 * Math.Log10(reverberationTime[j] / bb) - 3;
-                            indoor[j] = uncorrectedTraf[j] - faArr[j] + 10 * Math.Log10(partitionArea / (10)) + 10 * Math.Log10(reverberationTime[j] / (0.5)) - 10 * Math.Log10((roomVolume / 31)) - 3;
+                            indoor[j] = aWeightedTraf[j] - faArr[j] + 10 * Math.Log10(partitionArea / (10)) + 10 * Math.Log10(reverberationTime[j] / (0.5)) - 10 * Math.Log10((roomVolume / 31)) - 3;
                         }
                     }
                 }
