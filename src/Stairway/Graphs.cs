@@ -824,8 +824,8 @@ namespace Stairway {
                     Show();
                     Refresh();
                 }
-                catch (Exception q) {
-                    Console.WriteLine(q.Message);
+                catch (Exception ex) {
+                    Console.WriteLine(ex.Message);
                 }
             }
             if (trArr != null && !checkBoxAweight.Checked) {
@@ -844,8 +844,8 @@ namespace Stairway {
                     Show();
                     Refresh();
                 }
-                catch (Exception e3) {
-                    Console.WriteLine(e3.Message);
+                catch (Exception ex) {
+                    Console.WriteLine(ex.Message);
                 }
             }
             // When the box is checked, the indoor curve is re-added. indoor is A-weighted in either
@@ -860,8 +860,8 @@ namespace Stairway {
                     Refresh();
 
                 }
-                catch (Exception e4) {
-                    Console.WriteLine(e4.Message);
+                catch (Exception ex) {
+                    Console.WriteLine(ex.Message);
                 }
             }
         }
@@ -882,8 +882,8 @@ namespace Stairway {
                         double z = x + (trStdDev[i] / 2);
                         list.Add(i + 1, y, z);
                     }
-                    catch (Exception e2) {
-                        Console.WriteLine(e2.Message);
+                    catch (Exception ex) {
+                        Console.WriteLine(ex.Message);
                     }
                 }
                 myCurveTrStdDev = myPane.AddErrorBar("Traffic data std.dev.", list, Color.Blue);
@@ -1147,8 +1147,8 @@ namespace Stairway {
                     Refresh();
 
                 }
-                catch (Exception except) {
-                    Console.WriteLine(except.Message);
+                catch (Exception ex) {
+                    Console.WriteLine(ex.Message);
                 }
             }
             else if(!checkBoxCritTopsTr.Checked) {
@@ -1158,8 +1158,8 @@ namespace Stairway {
                     box2.IsVisible = false;
                     text4.IsVisible = false;
                 }
-                catch (Exception except2) {
-                    Console.WriteLine(except2.Message);
+                catch (Exception ex) {
+                    Console.WriteLine(ex.Message);
                 }
             }
             else {
