@@ -1120,8 +1120,8 @@ namespace Stairway {
                             Console.WriteLine("traffic peak @ " + freqTop);
                         }
                     }
-                    double y3 = trArr[freqTop - 1];
-                    text4 = new TextObj("Traffic\n peak", (float)freqTop, (float)y3 - 10);
+                    double y = trArr[freqTop - 1];
+                    text4 = new TextObj("Traffic\n peak", (float)freqTop, (float)y - 10);
 
                     text4.FontSpec.Angle = 90;
                     text4.FontSpec.FontColor = Color.Blue;
